@@ -1,0 +1,6 @@
+namespace ClassLibrary
+{
+    public class EntryMusicList : System.Collections.ArrayList
+    {
+    }
+}

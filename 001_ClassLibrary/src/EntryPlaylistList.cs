@@ -1,0 +1,6 @@
+namespace ClassLibrary
+{
+    public class EntryPlaylistList : System.Collections.ArrayList
+    {
+    }
+}
