@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using ImportExport;
 using ClassLibrary;
 using TagLib;
+using TextBox = System.Windows.Forms.TextBox;
 
 namespace PlaylistCreator
 {
@@ -152,6 +153,7 @@ namespace PlaylistCreator
             newSelected = e.Node;
 
             lstMusikFiles.Items.Clear();
+            entryMusicList.Clear();
 
             DirectoryInfo newCurrentNode = (DirectoryInfo)newSelected.Tag;
             ListViewItem item = null;
@@ -433,7 +435,8 @@ namespace PlaylistCreator
 
                     foreach (EntryPlaylist entryPlaylist in entryPlaylistList)
                     {
-                        if (entryPlaylist.Extension.Equals(".mp3") || entryPlaylist.Extension.Equals(".ogg") || entryPlaylist.Extension.Equals(".wmv") || entryPlaylist.Extension.Equals(".m4a"))
+                        if (entryPlaylist.Extension.Equals(".mp3") || entryPlaylist.Extension.Equals(".m4a") || entryPlaylist.Extension.Equals(".aac") ||
+                            entryPlaylist.Extension.Equals(".wav") || entryPlaylist.Extension.Equals(".wma") || entryPlaylist.Extension.Equals(".ogg") || entryPlaylist.Extension.Equals(".flac"))
                         {
                             ListViewItem item = new ListViewItem(entryPlaylist.Tag, 2);
                             ListViewItem.ListViewSubItem[] subItems = new ListViewItem.ListViewSubItem[] { new ListViewItem.ListViewSubItem(item, entryPlaylist.Title) };
@@ -503,11 +506,7 @@ namespace PlaylistCreator
         // Event for removing songs in the playlist
         private void btnRemovePlaylist_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem item in lstPlaylist.SelectedItems)
-            {
-                lstPlaylist.Items.Remove(item);
-                ShowInListbox(item.Text + " has been deleted");
-            }
+            btnDeleteItem_Click(sender, e);
         }
 
         // Event for saving the playlist in a m3u-file
@@ -611,11 +610,7 @@ namespace PlaylistCreator
         {
             if (e.KeyCode == Keys.Delete)
             {
-                foreach (ListViewItem item in lstPlaylist.SelectedItems)
-                {
-                    lstPlaylist.Items.Remove(item);
-                    ShowInListbox(item.Text + " has been deleted");
-                }
+                btnDeleteItem_Click(sender, e);
             }
             else if (e.KeyCode == Keys.Up)
             {
@@ -752,11 +747,7 @@ namespace PlaylistCreator
         // Event for deleting items in the contextMenue
         private void toolItemDelete_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem item in lstPlaylist.SelectedItems)
-            {
-                lstPlaylist.Items.Remove(item);
-                ShowInListbox(item.Text + " has been deleted");
-            }
+            btnDeleteItem_Click(sender, e);
         }
 
         // Event for shwoing the About Form
