@@ -1,12 +1,9 @@
 using System.Windows.Forms;
-using System.ComponentModel;
 
 namespace PlaylistCreator
 {
     public class AboutForm : Form
     {
-        private IContainer components = null;
-
         private Label lblName;
         private Label lblVersion;
         private Button btnOk;
@@ -17,16 +14,6 @@ namespace PlaylistCreator
             InitializeComponent();
 
             lblVersion.Text = "Version " + typeof(AboutForm).Assembly.GetName().Version;
-        }
-
-        // Clean up ressources
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         // Initialize Component

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.ComponentModel;
 
 using ClassLibrary;
 
@@ -8,7 +7,6 @@ namespace PlaylistCreator
 {
     public class ErrorSaveForm : Form
     {
-        private IContainer components = null;
         private MainForm main;
 
         private Label lblErrors;
@@ -53,16 +51,6 @@ namespace PlaylistCreator
             {
                 main.AppendLine -= new MainForm.ErrorHandler(main_AppendLine);
             }
-        }
-
-        // Clean up ressources
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         // Initialize Component

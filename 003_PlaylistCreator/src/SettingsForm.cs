@@ -1,14 +1,11 @@
 using System;
 using System.Configuration;
 using System.Windows.Forms;
-using System.ComponentModel;
 
 namespace PlaylistCreator
 {
     public class SettingsForm : Form
     {
-        private IContainer components = null;
-
         private Label lblNameDevice1;
         private TextBox txtNameDevice1;
         private Label lblPathDevice1;
@@ -50,16 +47,6 @@ namespace PlaylistCreator
             config.AppSettings.Settings["PathSmartphone"].Value = txtPathSmartphone.Text;
             config.AppSettings.Settings["showlog"].Value = chkShowlog.Checked.ToString();
             config.Save(ConfigurationSaveMode.Modified);
-        }
-
-        // Clean up ressources
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         // Initialize Component
