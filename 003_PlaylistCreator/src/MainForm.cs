@@ -547,7 +547,7 @@ namespace PlaylistCreator
                         // Check for correct installation folder
                         this.checkFilesBeforeSave(dialog);
 
-                        if (dialog.InitialDirectory == txtDirectoryFolder.Text)
+                        if (Path.GetDirectoryName(dialog.FileName).StartsWith(txtDirectoryFolder.Text))
                         {
                             Export export = new Export();
                             export.SavePlaylist(lstPlaylist, dialog.FileName, entryPlaylistList);
@@ -588,7 +588,7 @@ namespace PlaylistCreator
                     // Check for correct installation folder
                     this.checkFilesBeforeSave(dialog);
 
-                    if (dialog.InitialDirectory == txtDirectoryFolder.Text)
+                    if (Path.GetDirectoryName(dialog.FileName).StartsWith(txtDirectoryFolder.Text))
                     {
                         Export export = new Export();
                         export.SavePlaylist(lstPlaylist, dialog.FileName, entryPlaylistList);

@@ -211,6 +211,25 @@ namespace PlaylistCreator.Tests
                 ListViewItem row = Get<ListView>(errors, "lstErrors").Items.Cast<ListViewItem>().Single();
                 Assert.Equal(new[] { "Other", "Otto", "o.wav", Path.Combine(folder, "A"), o }, row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
                 errors.Close();
+
+                // Saving outside the current directory (B) warns, and Cancel writes nothing
+                string outside = Path.Combine(folder, "A", "outside.m3u");
+                Get<TextBox>(main, "txtNamePlaylist").Text = "outside";
+                WhenShown("Save Playlist", f =>
+                {
+                    Find<ComboBox>(f, box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = outside;
+                    Find<Button>(f, button => button.Text == "Save").PerformClick();
+                });
+                Form warned = null;
+                WhenShown("Warning", f =>
+                {
+                    warned = f;
+                    Find<Button>(f, button => button.Text == "Cancel").PerformClick();
+                });
+                Get<Button>(main, "btnCreate").PerformClick();
+                Assert.NotNull(warned);
+                Assert.False(File.Exists(outside));
+                Application.OpenForms.OfType<ErrorSaveForm>().Single().Close();
             }
         }
 
