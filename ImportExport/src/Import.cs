@@ -1,6 +1,5 @@
 using System.IO;
 using ClassLibrary;
-using ClassLibrary;
 
 namespace ImportExport
 {

@@ -156,7 +156,6 @@ namespace PlaylistCreator
             entryMusicList.Clear();
 
             DirectoryInfo newCurrentNode = (DirectoryInfo)newSelected.Tag;
-            ListViewItem item = null;
 
             int totalMp3 = Directory.GetFiles(newCurrentNode.FullName, "*.*", SearchOption.TopDirectoryOnly).Length;
             int itemNumber = 0;
@@ -350,7 +349,6 @@ namespace PlaylistCreator
         // Event for searching for filenames in the actual directory  
         private void SearchInListView(string searchString)
         {
-            TreeNode newSelected = this.newSelected;
             if (newSelected == null)
             {
                 return;
@@ -358,7 +356,6 @@ namespace PlaylistCreator
             lstMusikFiles.Items.Clear();
 
             DirectoryInfo newCurrentNode = (DirectoryInfo)newSelected.Tag;
-            ListViewItem item = null;
 
             foreach (FileInfo file in newCurrentNode.GetFiles())
             {
@@ -457,8 +454,7 @@ namespace PlaylistCreator
         // Event for getting the name of the playlist
         void import_FillTextbox(NameOfPlaylistEventArgs e)
         {
-            String name2 = e.NameOfPlaylist;
-            String[] name = name2.Split('.');
+            String[] name = e.NameOfPlaylist.Split('.');
             txtNamePlaylist.Text = name[0];
         }
 
@@ -667,8 +663,7 @@ namespace PlaylistCreator
         // Method for filling the music file list view
         private void FillListview(EntryMusic entryMusic, FileInfo file)
         {
-            ListViewItem item = null;
-            item = new ListViewItem(entryMusic.Title, 2);
+            ListViewItem item = new ListViewItem(entryMusic.Title, 2);
             ListViewItem.ListViewSubItem[] subItems = new ListViewItem.ListViewSubItem[]
             {
                 new ListViewItem.ListViewSubItem(item, entryMusic.Artist),
